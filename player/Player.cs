@@ -14,7 +14,11 @@ public static class Player
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		Start(args.Length > 0 ? int.Parse(args[0]) : 0);
 		string line;
-		while ((line = Console.ReadLine()) != null && Exec(line)) { }
+		for (bool go = true; go && (line = Console.ReadLine()) != null; )
+		{
+			try { go = Exec(line); }
+			catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException) { Console.WriteLine("bad command: " + line); }
+		}
 	}
 
 	/// <summary>A new start of the program on scene index.</summary>
@@ -46,6 +50,7 @@ public static class Player
 				Input.Lift(int.Parse(w[1]));
 				return true;
 		}
+		if (!new[] { "click", "touch", "send", "show" }.Contains(w[0])) { Console.WriteLine("unknown command " + w[0]); return true; }
 		if (go == null) { Console.WriteLine("no object " + path); return true; }
 		switch (w[0])
 		{
@@ -59,11 +64,8 @@ public static class Player
 			case "send":
 				Engine.Frame(FrameTime, () => go.SendMessage(w[2]));
 				break;
-			case "show":
-				Console.WriteLine(Show(go));
-				break;
 			default:
-				Console.WriteLine("unknown command " + w[0]);
+				Console.WriteLine(Show(go));
 				break;
 		}
 		return true;

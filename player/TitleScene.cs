@@ -57,8 +57,8 @@ static class TitleScene
 			GameObject page = Obj("Page" + p, title.StageObj, 0, -3.5f);
 			Button(p.ToString(), page.transform, root, "OnPage", p * 2 - 3, 0);
 			GameObject list = Obj("List", page.transform, 0, p == 1 ? 600 : 2000);
-			for (int s = 0; s < 3; s++)
-				Add<StageSelect>(Obj("Stage" + s, list.transform, s * 2 - 2, 0)).MyNumber = (p - 1) * 3 + s;
+			for (int s = (p - 1) * 3; s < p * 3; s++)
+				Add<StageSelect>(Obj("Stage" + s, list.transform, s % 3 * 2 - 2, 0)).MyNumber = s;
 		}
 
 		title.OptionObj = Obj("OptionObj", root.transform, 0, 1200).transform;

@@ -37,6 +37,11 @@ public abstract class PlayerTest : IDisposable
 	protected static GameObject Obj(string path) { return GameObject.Find(path); }
 	protected static Vector3 Pos(string path) { return Obj(path).transform.localPosition; }
 	protected static string Sprite(string path) { return Obj(path).GetComponent<SpriteRenderer>().sprite.name; }
+	protected static void AssertAt(string where, string what)
+	{
+		Vector3 a = Obj(where).transform.position, b = Obj(what).transform.position;
+		Assert.True(Math.Abs(a.x - b.x) < 0.001f && Math.Abs(a.y - b.y) < 0.001f, what + " is at " + b + ", not at " + where);
+	}
 	protected static bool Shown(string path) { return Obj(path) != null; }
 
 	/// <summary>From the title, picks song n on its page and waits for its first prompt.</summary>
