@@ -35,7 +35,7 @@ public class GameTests : PlayerTest
 		Assert.Equal("button1", Obj("InstrumentParent/2").GetComponent<UISprite>().spriteName);
 		Assert.Equal("4. Deep and wide", Obj("SongTitle").GetComponent<UILabel>().text);
 		Transform rolling = Obj("Notes/Rolling").transform;
-		Assert.Equal(Game.MusicKeys.Length - 1, rolling.childCount);
+		Assert.Equal(Game.MusicKeys.Length - 1, rolling.GetComponentsInChildren<UISprite>().Length);
 		Assert.Equal("note3", rolling.GetChild(0).GetComponent<UISprite>().spriteName);
 		Assert.Equal(336f, rolling.GetChild(1).localPosition.x, 3);
 		Assert.False(Prompted(4));
@@ -235,7 +235,14 @@ public class GameTests : PlayerTest
 			if (key < 6) Assert.Equal(-51.5f + 15.5f * key, note.localPosition.y, 3);
 			else if (key < 10) Assert.Equal(-51.5f + 15.5f * key - 90, note.localPosition.y, 3);
 		}
-		Assert.Equal(gm.MusicKeys.Count(k => k != 99) + gm.MusicKeys.Count(k => k == 0), Obj("Notes/Rolling").transform.childCount);
+		Assert.Equal(gm.MusicKeys.Count(k => k != 99) + gm.MusicKeys.Count(k => k == 0), Obj("Notes/Rolling").transform.GetComponentsInChildren<UISprite>().Length);
+	}
+
+	[Fact]
+	public void UITiledSprite_TheStaffReportsTiled()
+	{
+		StartSong(0);
+		Assert.Equal(UISlicedSprite.Type.Tiled, Obj("NotesBar/Staff").GetComponent<UISlicedSprite>().type);
 	}
 
 	[Fact]

@@ -124,7 +124,6 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId;
 		public Vector2 position;
 		public TouchPhase phase;
 	}
@@ -139,7 +138,7 @@ namespace UnityEngine
 		public static Touch GetTouch(int index)
 		{
 			State s = touches.Where(t => t.seen).ElementAt(index);
-			return new Touch { fingerId = s.id, position = s.pos, phase = s.phase };
+			return new Touch { position = s.pos, phase = s.phase };
 		}
 		// The player feeds touches only: it reports a player platform, where src/ reads no mouse.
 		public static Vector3 mousePosition;
@@ -176,9 +175,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class YieldInstruction { }
-
-	public class WaitForSeconds : YieldInstruction
+	public class WaitForSeconds
 	{
 		internal readonly float seconds;
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
