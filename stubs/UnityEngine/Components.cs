@@ -2,7 +2,6 @@
 // audio, animator) and assets (sprite, clip): no drawing and no sound device; sounds are printed.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine
 {

@@ -56,7 +56,6 @@ namespace UnityEngine
 		public static GameObject Prefab(GameObject go)
 		{
 			objects.Remove(go);
-			go.asset = true;
 			return go;
 		}
 

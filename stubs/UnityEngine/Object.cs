@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine's object model (Object, GameObject, Component, Transform,
 // MonoBehaviour), written from the calls that src/ makes. It is not Unity: no renderer, no editor.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -37,11 +36,10 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool keep, asset;
+		internal bool keep;
 		bool active = true;
 		public string tag = "Untagged";
 		public Transform transform { get; private set; }
-		public override string name { get; set; }
 
 		public GameObject(string name)
 		{
