@@ -21,8 +21,6 @@ static class Build
 		cam.AddComponent<Camera>().orthographicSize = 4;
 	}
 
-	public static T Add<T>(GameObject go) where T : Component, new() { return go.AddComponent<T>(); }
-
 	public static SpriteRenderer Image(GameObject go, string sprite, int order = 0)
 	{
 		SpriteRenderer r = go.AddComponent<SpriteRenderer>();

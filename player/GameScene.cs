@@ -15,13 +15,13 @@ static class GameScene
 		MainCamera();
 
 		GameObject music = Obj("Music");
-		MusicClass mc = Add<MusicClass>(music);
-		mc.ABaseObj = Add<AudioSource>(music);
+		MusicClass mc = music.AddComponent<MusicClass>();
+		mc.ABaseObj = music.AddComponent<AudioSource>();
 		mc.ABaseObj.clip = mc.Abase = new AudioClip("base", 60);
 
 		GameObject root = Obj("Game");
-		Add<AudioSource>(root);
-		GameManager gm = Add<GameManager>(root);
+		root.AddComponent<AudioSource>();
+		GameManager gm = root.AddComponent<GameManager>();
 		gm.MC = mc;
 		gm.AudioClip = new AudioClip("end", 2);
 		gm.GameMenuSound = new[] { new AudioClip("menu_open", 0.3f), new AudioClip("menu_close", 0.3f) };
@@ -33,20 +33,20 @@ static class GameScene
 		for (int k = 0; k < 10; k++)
 		{
 			GameObject key = Obj(k.ToString(), root.transform, KeyX[k], KeyY);
-			Add<AudioSource>(key);
-			Add<BoxCollider2D>(key).size = new Vector2(1, 1.5f);
-			gm.mPiano[k] = Add<PressButton>(key);
+			key.AddComponent<AudioSource>();
+			key.AddComponent<BoxCollider2D>().size = new Vector2(1, 1.5f);
+			gm.mPiano[k] = key.AddComponent<PressButton>();
 			gm.mPiano[k].Myclip = Enumerable.Range(0, 10).Select(n => new AudioClip("key" + k + "_inst" + n, 1.5f)).ToArray();
 			Image(Obj("Press", key.transform), "press0", 2).gameObject.SetActive(false);
 			Image(Obj("Name", key.transform), "name" + k, 3).gameObject.SetActive(false);
 		}
 
 		GameObject fingers = Obj("Fingers", null, 0, KeyY);
-		FingerManager fm = Add<FingerManager>(fingers);
+		FingerManager fm = fingers.AddComponent<FingerManager>();
 		fm.FinReadyPosition = 9;
 		fm.MaxHeight = 0;
 		for (int f = 0; f <= 10; f++)
-			Add<BoxCollider2D>(Obj("F" + f, fingers.transform, fm.FinReadyPosition, 0)).size = new Vector2(0.2f, 0.2f);
+			Obj("F" + f, fingers.transform, fm.FinReadyPosition, 0).AddComponent<BoxCollider2D>().size = new Vector2(0.2f, 0.2f);
 		gm.FingerMng = fingers;
 
 		GameObject animals = Obj("Animals", null, -6.498f, KeyY + 1);
@@ -55,13 +55,13 @@ static class GameScene
 		{
 			GameObject animal = Obj("Animal_" + a, animals.transform);
 			Image(animal, "swap" + (a - 1), 1);
-			Add<Animator>(animal);
-			Add<AnimalComponent>(animal);
+			animal.AddComponent<Animator>();
+			animal.AddComponent<AnimalComponent>();
 		}
 
 		GameObject bar = Obj("NotesBar", null, 0, -25);
 		GameObject notes = Obj("Notes", bar.transform);
-		NoteManager nm = Add<NoteManager>(notes);
+		NoteManager nm = notes.AddComponent<NoteManager>();
 		nm.MC = mc;
 		nm.Rolling = Obj("Rolling", notes.transform).transform;
 		nm.noteSprite = Enumerable.Range(0, 8).Select(i => "note" + i).Concat(new[] { "bar", "ledger" }).ToArray();
@@ -71,12 +71,12 @@ static class GameScene
 		foreach (string name in nm.noteSprite.Concat(nm.noturnSprite).Concat(nm.restSprite))
 			atlas.spriteList.Add(new UIAtlas.Sprite { name = name, inner = new Rect(0, 0, 20 + name.Length, 60) });
 		GameObject prefab = Obj("Note");
-		Add<UISprite>(prefab).atlas = atlas;
+		prefab.AddComponent<UISprite>().atlas = atlas;
 		nm.PrefabNote = Engine.Prefab(prefab);
-		Add<UITiledSprite>(Obj("Staff", bar.transform)).spriteName = "staff";
+		Obj("Staff", bar.transform).AddComponent<UITiledSprite>().spriteName = "staff";
 		GameObject songTitle = Obj("SongTitle", bar.transform, -400, 60);
 		songTitle.tag = "SongTitle";
-		Add<UILabel>(songTitle);
+		songTitle.AddComponent<UILabel>();
 		gm.NoteMng = nm;
 
 		Button("Menu", null, root, "OnPressMenu", 6, 3.5f);

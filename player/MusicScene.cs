@@ -9,8 +9,8 @@ static class MusicScene
 		MainCamera();
 
 		GameObject root = Obj("MusicPlayer");
-		Add<AudioSource>(root);
-		SongManager songs = Add<SongManager>(root);
+		root.AddComponent<AudioSource>();
+		SongManager songs = root.AddComponent<SongManager>();
 		songs.MyClip = new[] { new AudioClip("song0", 2), new AudioClip("song1", 3), new AudioClip("song2", 1.5f) };
 		for (int i = 0; i < songs.MyClip.Length; i++)
 			Button(i.ToString(), root.transform, root, "ChangeSong", -3 + i * 2, 1);

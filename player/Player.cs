@@ -14,11 +14,7 @@ public static class Player
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		Start(args.Length > 0 ? int.Parse(args[0]) : 0);
 		string line;
-		for (bool go = true; go && (line = Console.ReadLine()) != null; )
-		{
-			try { go = Exec(line); }
-			catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException) { Console.WriteLine("bad command: " + line); }
-		}
+		while ((line = Console.ReadLine()) != null && Exec(line)) { }
 	}
 
 	/// <summary>A new start of the program on scene index.</summary>

@@ -10,13 +10,13 @@ static class TitleScene
 		MainCamera();
 
 		GameObject bremensObj = Obj("Bremens");
-		Add<Bremens>(bremensObj).MyBacks0 = Sprites("back", 5);
+		bremensObj.AddComponent<Bremens>().MyBacks0 = Sprites("back", 5);
 		// The option buttons talk to the Bremens that lives on across scenes.
 		GameObject bremens = Bremens.instance != null ? Bremens.instance.gameObject : bremensObj;
 
 		GameObject root = Obj("TitleRoot");
-		Add<AudioSource>(root);
-		TitleManager title = Add<TitleManager>(root);
+		root.AddComponent<AudioSource>();
+		TitleManager title = root.AddComponent<TitleManager>();
 		title.BackMusic = Clips("title", 3, 30);
 		title.AudioClip = new AudioClip("click", 0.2f);
 		title.MyAnimals = Sprites("animal", 8);
@@ -24,8 +24,8 @@ static class TitleScene
 		title.MyBackground0 = Image(Obj("Background", root.transform), "back0");
 		GameObject animal = Obj("Animal", root.transform, -3, -1);
 		title.MyAnimal = Image(animal, "animal0", 1);
-		Add<MainAnimalEventControl>(animal);
-		Add<Animator>(animal);
+		animal.AddComponent<MainAnimalEventControl>();
+		animal.AddComponent<Animator>();
 
 		title.TitleObj = Obj("Title", root.transform, 0, 0.56f).transform;
 		string[] titleButtons = { "Play", "OnPlay", "FreePlay", "OnFreePlay", "Option", "OnOption", "Guide", "OnGuide", "Pro", "OnProUrl", "Ball", "OnBallUrl" };
@@ -35,8 +35,8 @@ static class TitleScene
 		title.StageObj = Obj("StageObj", root.transform, 0, 8).transform;
 		Button("Title", title.StageObj, root, "OnPlay", -5.5f, 3.5f);
 		GameObject pages = Obj("Pages", title.StageObj);
-		Add<AudioSource>(pages);
-		SongsPageControl songs = Add<SongsPageControl>(pages);
+		pages.AddComponent<AudioSource>();
+		SongsPageControl songs = pages.AddComponent<SongsPageControl>();
 		songs.AudioClip = new AudioClip("page", 0.3f);
 		songs.mMold = Sprites("mold", 7);
 		songs.mPageMold = Image(Obj("Mold", pages.transform), "mold0", 9);
@@ -58,7 +58,7 @@ static class TitleScene
 			Button(p.ToString(), page.transform, root, "OnPage", p * 2 - 3, 0);
 			GameObject list = Obj("List", page.transform, 0, p == 1 ? 600 : 2000);
 			for (int s = (p - 1) * 3; s < p * 3; s++)
-				Add<StageSelect>(Obj("Stage" + s, list.transform, s % 3 * 2 - 2, 0)).MyNumber = s;
+				Obj("Stage" + s, list.transform, s % 3 * 2 - 2, 0).AddComponent<StageSelect>().MyNumber = s;
 		}
 
 		title.OptionObj = Obj("OptionObj", root.transform, 0, 1200).transform;
@@ -71,8 +71,8 @@ static class TitleScene
 		Button("Right", title.GuideObj, root, "OnGuidePageRight", 5.5f, 0);
 
 		GameObject listCam = Obj("ListCamera");
-		Add<Camera>(listCam);
-		UIViewport viewport = Add<UIViewport>(listCam);
+		listCam.AddComponent<Camera>();
+		UIViewport viewport = listCam.AddComponent<UIViewport>();
 		viewport.fullSize = 4;
 		viewport.topLeft = topLeft;
 		viewport.bottomRight = bottomRight;
