@@ -376,6 +376,8 @@ public class GameManager : MonoBehaviour {
 
 		IsAutoMusic = !IsAutoMusic;
 		if (IsAutoMusic) {
+			// A prompt or pause still pending from manual play would run beside the auto play.
+			CancelInvoke ();
 			BtnBase.normalSprite = "button_sound";
 			BtnBase.pressedSprite = "button_sound1";
 			BtnBase.target.spriteName = "button_sound";
@@ -396,9 +398,10 @@ public class GameManager : MonoBehaviour {
 			BtnBase.pressedSprite = "button_sound";
 			BtnBase.target.spriteName = "button_sound1";
 		}
-		// Restarts play in the new mode; in manual mode it skips pauses and prompts the current
-		// key.
-		StartGame();
+		// Restarts play in auto mode; manual mode goes on above, through AnimalPlay or the pause
+		// chain.
+		if (IsAutoMusic)
+			StartGame();
 	}
 
 	public void OnNoteVisible(){

@@ -127,6 +127,23 @@ public class GameTests : PlayerTest
 	}
 
 	[Fact]
+	public void G4_SwitchingAutoPlayLeavesOneChainOfNotes()
+	{
+		StartSong(5);
+		// Off on note 7, which a rest follows: a prompt pressed at once still waits out the rest.
+		Run("click BtnBase", "wait 3.3", "click BtnBase");
+		for (int i = 0; i < 10 && !Prompted(7); i++) Run("wait 0.05");
+		Run("touch 0 Game/7", "wait 0.1", "lift 0", "wait 0.5");
+		Assert.False(Prompted(2));
+		// On right after a right press before a rest: no manual prompt runs beside auto play.
+		while (Game.Cur_index < 18) PlayNext();
+		Run("touch 0 Game/7", "wait 0.05", "lift 0");
+		string said = Run("click BtnBase", "wait 20");
+		int[] played = Regex.Matches(said, @"sound: Game/(\d) plays").Select(m => int.Parse(m.Groups[1].Value)).ToArray();
+		Assert.Equal(Game.MusicKeys.Skip(19).Where(k => k < 10).ToArray(), played);
+	}
+
+	[Fact]
 	public void G5_FreePlayDropsSongButtonsAndAnyKeyPlays()
 	{
 		Player.Start(0);

@@ -203,10 +203,11 @@ namespace UnityEngine
 		{
 			Engine.invokes.Add(new Engine.Pending { owner = this, name = methodName, at = Engine.time + time, rate = repeatRate });
 		}
+		public void CancelInvoke() { CancelInvoke(null); }
 		public void CancelInvoke(string methodName)
 		{
 			foreach (Engine.Pending p in Engine.invokes)
-				if (p.owner == this && p.name == methodName) p.cancelled = true;
+				if (p.owner == this && (methodName == null || p.name == methodName)) p.cancelled = true;
 		}
 
 		internal override Component CloneFor(GameObject go)
