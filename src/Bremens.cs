@@ -33,12 +33,12 @@ public class Bremens : MonoBehaviour {
 		return SongNumber;
 	}
 
-	public void SetIstrumentNumber(int sn){
+	public void SetInstrumentNumber(int sn){
 		InstrumentNumber = sn;
 		PlayerPrefs.SetInt ("InstrumentNumber", InstrumentNumber);
 	}
 	
-	public int GetIstrumentNumber(){
+	public int GetInstrumentNumber(){
 		return InstrumentNumber;
 	}
 

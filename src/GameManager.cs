@@ -46,7 +46,7 @@ public class GameManager : MonoBehaviour {
 	public Sprite[] EndStempSpr;
 
 	void Awake() {
-		NoInstrument = Bremens.instance.GetIstrumentNumber ();
+		NoInstrument = Bremens.instance.GetInstrumentNumber ();
 		// Assumes exactly ten PressButton children; more would overrun the array and fewer leave
 		// nulls that fail below.
 		KeyChild = new PressButton[10];
@@ -318,7 +318,7 @@ public class GameManager : MonoBehaviour {
 		} else {
 			Bremens.instance.SetCloseSong ();
 		}
-		Bremens.instance.SetIstrumentNumber (NoInstrument);
+		Bremens.instance.SetInstrumentNumber (NoInstrument);
 		Application.LoadLevel (0);
 	}
 
