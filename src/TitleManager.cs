@@ -54,7 +54,7 @@ public class TitleManager : MonoBehaviour {
 			OnPlay();
 		}
 
-		PiickupAnimal ();
+		PickupAnimal ();
 		PickupBackground ();
 	}
 
@@ -274,11 +274,10 @@ public class TitleManager : MonoBehaviour {
 	public string UrlIphone;
 
 	public virtual void OpenWebBrowser(string web) {
-		string webUrl = string.Format("{0}", web);
-		Application.OpenURL (webUrl);
+		Application.OpenURL (web);
 	}
 
-	private void PiickupAnimal(){
+	private void PickupAnimal(){
 		// Only the first eight animal sprites are used.
 		MyAnimal.sprite =  MyAnimals [Random.Range (0, 8)];
 	}
