@@ -25,7 +25,7 @@ public class GameManager : MonoBehaviour {
 	public MusicClass MC;
 	private int NoInstrument;
 	public Transform InstrumentParent; // For allow instrument selecting object.
-	private UIImageButton TempInstrumentBtn;
+	private UIImageButton SelectedInstrumentBtn;
 	public bool IsAutoMusic;
 	public bool IsFreePlay;
 	public bool IsNoteVisible = true;
@@ -50,28 +50,28 @@ public class GameManager : MonoBehaviour {
 		// Assumes exactly ten PressButton children; more would overrun the array and fewer leave
 		// nulls that fail below.
 		KeyChild = new PressButton[10];
-		int b = 0;
-		foreach( PressButton a in this.transform.GetComponentsInChildren<PressButton>() ){
-			KeyChild[b] = a;
-			b++;
+		int KeyNo = 0;
+		foreach( PressButton Key in this.transform.GetComponentsInChildren<PressButton>() ){
+			KeyChild[KeyNo] = Key;
+			KeyNo++;
 		}
 		// Load Instrument.
 		for (int i=0; i<10; i++) {
 			KeyChild[i].ChangeMusic(NoInstrument);
 		}
 		// Temp Buttom Color Change
-		TempInstrumentBtn = InstrumentParent.GetChild(NoInstrument).GetComponent<UIImageButton>();
-		TempInstrumentBtn.normalSprite = "button1";
-		TempInstrumentBtn.target.spriteName = "button1";
+		SelectedInstrumentBtn = InstrumentParent.GetChild(NoInstrument).GetComponent<UIImageButton>();
+		SelectedInstrumentBtn.normalSprite = "button1";
+		SelectedInstrumentBtn.target.spriteName = "button1";
 
 		// Load Finder
 		FinManager = FingerMng.GetComponent<FingerManager>();
 
 		// Load Animal
 		Keys = new AnimalComponent[AnimalsKind];
-		Transform GetAn =  GameObject.FindGameObjectWithTag("AnimalGroup").transform;
+		Transform AnimalGroup =  GameObject.FindGameObjectWithTag("AnimalGroup").transform;
 		for (int u=0;u<AnimalsKind;u++) {
-			Keys[u] = GetAn.GetChild(u).GetComponent<AnimalComponent>();
+			Keys[u] = AnimalGroup.GetChild(u).GetComponent<AnimalComponent>();
 			Keys[u].SetSwapImg(this);
 		}
 		
@@ -134,9 +134,9 @@ public class GameManager : MonoBehaviour {
 
 	public void ChangeInstrument(GameObject obj){
 		if (obj != null) {
-			int VaildNumber = int.Parse (obj.name);
-			if (VaildNumber >= 0 && VaildNumber <=9) {
-				NoInstrument = VaildNumber;
+			int ValidNumber = int.Parse (obj.name);
+			if (ValidNumber >= 0 && ValidNumber <=9) {
+				NoInstrument = ValidNumber;
 			} else {
 				Debug.LogError("Exeption Error in ChangeInstrument.");
 				return;
@@ -147,12 +147,12 @@ public class GameManager : MonoBehaviour {
 			KeyChild[i].ChangeMusic(NoInstrument);
 		}
 		// Temp Buttom Color Change
-		TempInstrumentBtn.normalSprite = "button0";
-		TempInstrumentBtn.target.spriteName = "button0";
+		SelectedInstrumentBtn.normalSprite = "button0";
+		SelectedInstrumentBtn.target.spriteName = "button0";
 		// Assumes obj is not null here, even though the check above allows null.
-		TempInstrumentBtn = obj.GetComponent<UIImageButton>();
-		TempInstrumentBtn.normalSprite = "button1";
-		TempInstrumentBtn.target.spriteName = "button1";
+		SelectedInstrumentBtn = obj.GetComponent<UIImageButton>();
+		SelectedInstrumentBtn.normalSprite = "button1";
+		SelectedInstrumentBtn.target.spriteName = "button1";
 	}
 
 	// Game Control parameter
