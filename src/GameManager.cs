@@ -180,7 +180,7 @@ public class GameManager : MonoBehaviour {
 		if (IsNoteVisible) {
 			OnNoteVisible();
 		}
-		for (int i=0; i<8; i++) {
+		for (int i=0; i<AnimalsKind; i++) {
 			Keys [i].EndingMoving(i+1);
 		}
 		EndParticle.SetActive (true);
@@ -218,7 +218,7 @@ public class GameManager : MonoBehaviour {
 			return;
 		}
 
-		for(int i=0; i<8; i++){
+		for(int i=0; i<AnimalsKind; i++){
 			if(Keys[i].MyKey == No){
 				Keys[i].PlayOut();
 			}
