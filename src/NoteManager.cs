@@ -58,18 +58,18 @@ public class NoteManager : MonoBehaviour {
                 // the note, longer ones 5.
                 if (GM.MusicKeys[i] == 0)
                 {
-                    GameObject Beps = Instantiate(PrefabNote) as GameObject;
-                    Beps.transform.parent = this.Rolling;
-                    Beps.GetComponent<UISprite>().spriteName = noteSprite[9];
+                    GameObject LedgerLine = Instantiate(PrefabNote) as GameObject;
+                    LedgerLine.transform.parent = this.Rolling;
+                    LedgerLine.GetComponent<UISprite>().spriteName = noteSprite[9];
                     if (GM.MusicKeysTime[i] * 10f < 8f)
                     {
-                        Beps.transform.localPosition = new Vector2(PosX - 23f, NoteStartY + NoteSpaceY * GM.MusicKeys[i] + 3.5f);
+                        LedgerLine.transform.localPosition = new Vector2(PosX - 23f, NoteStartY + NoteSpaceY * GM.MusicKeys[i] + 3.5f);
                     }
                     else
                     {
-                        Beps.transform.localPosition = new Vector2(PosX - 5f, NoteStartY + NoteSpaceY * GM.MusicKeys[i] + 3.5f);
+                        LedgerLine.transform.localPosition = new Vector2(PosX - 5f, NoteStartY + NoteSpaceY * GM.MusicKeys[i] + 3.5f);
                     }
-                    Beps.transform.localScale = new Vector3(68f, 13f, 1f);
+                    LedgerLine.transform.localScale = new Vector3(68f, 13f, 1f);
                 }
             }
             else
